@@ -52,7 +52,7 @@ namespace FancyScript
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.ClientSize = new System.Drawing.Size(654, 311);
             this.Cursor = System.Windows.Forms.Cursors.AppStarting;
-            this.Enabled = false;
+            this.Enabled = true;
             this.ForeColor = System.Drawing.Color.White;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Splash";

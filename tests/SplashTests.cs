@@ -42,6 +42,8 @@ namespace FancyScript.Tests
             {
                 splash.Show();
                 Application.DoEvents();
+                // A disabled form gets no mouse input, so a real click would never reach it.
+                Assert.True(splash.Enabled);
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(splash, new object[] { EventArgs.Empty });
                 Assert.False(splash.Visible);
                 Assert.True(splash.Opacity > 0.5);
