@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace FancyScript
 {
@@ -14,7 +13,7 @@ namespace FancyScript
         public HighlightWordNode next;
         public HighlightWordNode child;
 
-        public HighlightWordNode([MarshalAs(UnmanagedType.U2)] Char c)
+        public HighlightWordNode(Char c)
         {
             this.data = c;
             this.child = null;
